@@ -32,13 +32,13 @@ class Program {
 			}
 			Input.Hold(Array.ConvertAll(line.Split(' ', StringSplitOptions.RemoveEmptyEntries), Enum.Parse<KeyCode>));
 			Send(scene, "Update");
-			var p = player.transform.position;
 			if (scene[0] == splash)
 				Console.WriteLine("alpha {0} {1}", splash.fadeList[0].color.a, splash.fadeList[1].color.a);
 			else if (scene[0] == flash)
 				Console.WriteLine("press space " + flash.image.enabled);
 			else {
 				// the physics' part: the dvd lies at (1.5, 0)
+				var p = player.transform.position;
 				bool near = (p.x - 1.5f) * (p.x - 1.5f) + p.y * p.y < 0.25f;
 				if (near && !touching)
 					Send(scene, "OnTriggerEnter", dvd);
