@@ -8,7 +8,7 @@ class Program {
 	static void Main () {
 		var splash = new SplashFadeList { fadeList = new[] { new GUITexture(), new GUITexture() }, Timer = new[] { new FadeTime(), new FadeTime() }, NextScene = "title" };
 		foreach (var fade in splash.Timer)
-			fade.BulletEvent(0.2f, 0.2f, 0.2f);
+			fade.Set(0.2f, 0.2f, 0.2f);
 		var flash = new FlashText { image = new GUITexture(), onDuration = 0.5f, offDuration = 0.3f };
 		var player = new playerMove { win = new GUITexture() };
 		var dvd = new Collider { gameObject = new GameObject { tag = "dvd" } };

@@ -58,8 +58,8 @@ public class ScriptTests {
 	[Fact]
 	public void SplashImagesFadeInTurn () {
 		var splash = new SplashFadeList { fadeList = new[] { new GUITexture(), new GUITexture() }, Timer = new[] { new FadeTime(), new FadeTime() }, NextScene = "title" };
-		splash.Timer[0].BulletEvent(0.5f, 1, 2);
-		splash.Timer[1].BulletEvent(1, 0.5f, 0.5f);
+		splash.Timer[0].Set(0.5f, 1, 2);
+		splash.Timer[1].Set(1, 0.5f, 0.5f);
 		Send(splash, "Awake");
 		Application.levelAsked = null;
 		var seen = "";

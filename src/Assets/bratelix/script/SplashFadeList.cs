@@ -8,7 +8,7 @@ public class FadeTime{
 
 	public float fadeOut;
 
-	public void BulletEvent(float fadeInTime, float stayTime, float fadeOutTime){
+	public void Set(float fadeInTime, float stayTime, float fadeOutTime){
 		fadeIn = fadeInTime;
 		stay = stayTime;
 		fadeOut = fadeOutTime;
